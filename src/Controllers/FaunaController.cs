@@ -1,4 +1,5 @@
 using allalia.Database;
+using allalia.Helpers;
 using allalia.Models.Common;
 using allalia.Models.Entity.Master;
 using allalia.Models.View;

@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
-using allalia.Models.View;
+using allalia.Models.Entity.Master;
 
-namespace allalia.Data;
+namespace allalia.Database;
 
 public class ApplicationDbContext : DbContext
 {
@@ -15,6 +15,9 @@ public class ApplicationDbContext : DbContext
     /// <summary>
     /// null! silences nullable warnings; DbContext assigns these DbSet properties when constructed.
     /// </summary>
-    public DbSet<LokasiModel> Lokasi { get; set; } = null!;
-    public DbSet<SpesiesModel> Spesies { get; set; } = null!;
+    public DbSet<MsLokasi> Lokasi { get; set; } = null!;
+    public DbSet<MsTumbuhan> Tumbuhan { get; set; } = null!;
+    public DbSet<MsFauna> Fauna { get; set; } = null!;
+    public DbSet<LokasiTumbuhan> LokasiTumbuhan { get; set; } = null!;
+    public DbSet<LokasiFauna> LokasiFauna { get; set; } = null!;
 }
