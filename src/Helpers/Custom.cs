@@ -16,6 +16,7 @@ public static class Custom
     public static int DecodeInt(string slug)
     {
         Span<byte> digits = stackalloc byte[16];
-        return Base64Url.TryDecodeFromChars(slug, digits, out var length) && int.TryParse(digits[..length], out var id) ? id : 0;
+        return Base64Url.IsValid(slug) && Base64Url.TryDecodeFromChars(slug, digits, out var length)
+            && int.TryParse(digits[..length], out var id) ? id : 0;
     }
 }
